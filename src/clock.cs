@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class clock : MonoBehaviour {
+	public object startTime;
+	// Use this for initialization
+	void Awake () {
+		startTime = Time.time;
+	}
+	// Update is called once per frame
+	void Update () {
+		// Measured from Awake, so 75.4 seconds shows as 01:15:04.
+		float t = Time.time - (float)startTime;
+		int hours = (int)(t / 60);
+		int minutes = (int)(t % 60);
+		int seconds = (int)((t * 10) % 10);
+		guiText.text = string.Format ("{0:00}:{1:00}:{2:00}", hours, minutes, seconds);
+	}
+}
