@@ -58,7 +58,7 @@ public static class Program {
 		game.confetti.AddComponent<destroyafter5seconds>();
 
 		var practice = new GameObject("practice hand");
-		Animate(practice, "pinky", "ring", "middle", "pointer");
+		Animate(practice, "pointer", "pinky", "ring", "middle");
 		practice.AddComponent<AudioSource>();
 		Sounds(practice.AddComponent<k>());
 		practice.AddComponent<animation>();
@@ -83,10 +83,10 @@ public static class Program {
 		}
 	}
 
-	// A blank sound for every AudioClip field, named after the field.
+	// A blank sound for every AudioClip field, named after its object and the field.
 	static void Sounds (MonoBehaviour script) {
 		foreach (var field in script.GetType().GetFields().Where(f => f.FieldType == typeof(AudioClip))) {
-			field.SetValue(script, new AudioClip { name = field.Name });
+			field.SetValue(script, new AudioClip { name = script.gameObject.name + "/" + field.Name });
 		}
 	}
 
