@@ -1,8 +1,10 @@
 // The host's part: the scene that Unity would load (objects, scripts, their public fields, prefabs and
 // the Input Manager's buttons), then frames from the keys typed on standard input. Art is blank.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 
 public static class Program {
@@ -19,7 +21,7 @@ public static class Program {
 		hand.AddComponent<AudioSource>();
 		var game = hand.AddComponent<animation3>();
 		Sounds(game);
-		foreach (var field in typeof(animation3).GetFields().Where(f => f.FieldType == typeof(GUIText))) {
+		foreach (var field in Fields<GUIText>(game)) {
 			field.SetValue(game, new GameObject(field.Name.Replace("Text", "")).AddComponent<GUIText>());
 		}
 		game.clockText.gameObject.AddComponent<clock>();
@@ -85,9 +87,14 @@ public static class Program {
 
 	// A blank sound for every AudioClip field, named after its object and the field.
 	static void Sounds (MonoBehaviour script) {
-		foreach (var field in script.GetType().GetFields().Where(f => f.FieldType == typeof(AudioClip))) {
+		foreach (var field in Fields<AudioClip>(script)) {
 			field.SetValue(script, new AudioClip { name = script.gameObject.name + "/" + field.Name });
 		}
+	}
+
+	// The script's public fields of type T, as Unity's inspector would show them.
+	static IEnumerable<FieldInfo> Fields<T> (MonoBehaviour script) {
+		return script.GetType().GetFields().Where(f => f.FieldType == typeof(T));
 	}
 
 	static GameObject Shown (string name, bool enabled) {
@@ -126,7 +133,7 @@ public static class Program {
 					break;
 				}
 			}
-			var texts = typeof(animation3).GetFields().Where(f => f.FieldType == typeof(GUIText)).Select(f => (GUIText)f.GetValue(game));
+			var texts = Fields<GUIText>(game).Select(f => (GUIText)f.GetValue(game));
 			Console.WriteLine(string.Join(" | ", texts.Where(t => !string.IsNullOrEmpty(t.text)).Select(t => t.gameObject.name + ": " + t.text.Replace("\n", " "))));
 			if (Engine.quitRequested) {
 				return;
