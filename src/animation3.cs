@@ -205,6 +205,7 @@ public class animation3 : MonoBehaviour
             {
                 blackout.gameObject.guiTexture.enabled = false;
                 infoText.text = string.Empty;
+                isTweet = false;
                 isBlackout = false;
             }
         }

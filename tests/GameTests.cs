@@ -221,6 +221,9 @@ public class GameTests {
 		Assert.False(game.blackout.enabled);
 		Assert.Equal("", game.infoText.text);
 		Assert.False(Engine.quitRequested);
+		Play("escape y escape escape n");
+		Assert.False(game.blackout.enabled);
+		Assert.False(Engine.quitRequested);
 		Play("escape y n");
 		Assert.True(Engine.quitRequested);
 		Assert.DoesNotContain("open:", Printed);
