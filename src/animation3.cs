@@ -448,6 +448,10 @@ public class animation3 : MonoBehaviour
         pinkyistarget = true;
         score++;
         streak++;
+        // The score and streak this round reached, for the checks below that must not see later
+        // taps.
+        var roundScore = score;
+        var roundStreak = streak;
         // Milliseconds since the previous completed round, or since Start for the first round.
         // Only whole-second precision of Time.time is lost to the int cast, not milliseconds.
         pointTime = (int)((Time.time * 1000) - timeAtLastPoint);
@@ -471,7 +475,7 @@ public class animation3 : MonoBehaviour
 
         // These checks run in source order, not numeric order, and many of them yield. A check
         // that follows a wait reads score and streak as they are then, after any taps made during
-        // the wait.
+        // the wait; the 100-in-a-row checks read the values this round reached.
         if (score == 60)
         {
             Instantiate(wooddesk);
@@ -929,7 +933,7 @@ public class animation3 : MonoBehaviour
             infoText.text = string.Empty;
         }
 
-        if (streak == 100)
+        if (roundStreak == 100)
         {
             infoText.text = "100 IN A ROW \n OUTSTANDING!";
             yield return new WaitForSeconds(1.5f);
@@ -945,7 +949,7 @@ public class animation3 : MonoBehaviour
 
         // streak equals score at 100 only when every point since the score was last zero came
         // without a miss.
-        if (streak == 100 && score == 100)
+        if (roundStreak == 100 && roundScore == 100)
         {
             infoText.text = "PERFECT 100!";
             yield return new WaitForSeconds(1.5f);

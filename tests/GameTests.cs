@@ -77,6 +77,16 @@ public class GameTests {
 	}
 
 	[Fact]
+	public void APerfectHundredShowsWhileTheTapsGoOn () {
+		game.score = 99;
+		game.streak = 99;
+		Play("; l k j ; l k j ; l k j ; l k j ; l k j");
+		Assert.Equal("100 IN A ROW \n OUTSTANDING!", game.infoText.text);
+		Play("; l k j ; l k j ; l k j ; l k j");
+		Assert.Equal("PERFECT 100!", game.infoText.text);
+	}
+
+	[Fact]
 	public void EscapeYesYesTweetsTheScoreAndQuits () {
 		Play("; l k j 2 escape y y");
 		Assert.Contains("open: https://twitter.com/intent/tweet?&text=I%20just%20got%201%20pts%20in%202%20seconds%20on%20", Printed);
