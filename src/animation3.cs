@@ -190,7 +190,6 @@ public class animation3 : MonoBehaviour
 
     public virtual void Update()
     {
-        var yes = true;
         // Escape toggles the quit overlay. Y and N below act only while the overlay is shown.
         if (Input.GetKeyDown("escape"))
         {
@@ -213,7 +212,7 @@ public class animation3 : MonoBehaviour
         // First Y asks about tweeting; second Y tweets and quits.
         if (Input.GetKeyDown("y"))
         {
-            if (isBlackout == yes && !isTweet)
+            if (isBlackout && !isTweet)
             {
                 infoText.text = "TWEET SCORE? \n Y/N";
                 isTweet = true;
@@ -221,7 +220,7 @@ public class animation3 : MonoBehaviour
 
             else
             {
-                if (isBlackout == yes && isTweet == yes)
+                if (isBlackout && isTweet)
                 {
                     tweet();
                     Application.Quit();
@@ -233,7 +232,7 @@ public class animation3 : MonoBehaviour
         // tweeting.
         if (Input.GetKeyDown("n"))
         {
-            if (isBlackout == yes && !isTweet)
+            if (isBlackout && !isTweet)
             {
                 blackout.gameObject.guiTexture.enabled = false;
                 infoText.text = string.Empty;
@@ -243,7 +242,7 @@ public class animation3 : MonoBehaviour
 
             else
             {
-                if (isBlackout == yes && isTweet == yes)
+                if (isBlackout && isTweet)
                 {
                     Application.Quit();
                 }
@@ -271,7 +270,7 @@ public class animation3 : MonoBehaviour
                 streak = 0;
                 isstreaking = false;
                 streakText.text = string.Empty + streak;
-                if (isOnFire == yes)
+                if (isOnFire)
                 {
                     audio.PlayOneShot(onfireenda);
                     onfireObject.gameObject.SetActiveRecursively(false);
@@ -282,7 +281,7 @@ public class animation3 : MonoBehaviour
 
         if (Input.GetButtonDown("ring"))
         {
-            if (pinkydown == yes && ringistarget == yes)
+            if (pinkydown && ringistarget)
             {
                 StartCoroutine(ring());
             }
@@ -293,7 +292,7 @@ public class animation3 : MonoBehaviour
                 streak = 0;
                 isstreaking = false;
                 streakText.text = string.Empty + streak;
-                if (isOnFire == yes)
+                if (isOnFire)
                 {
                     audio.PlayOneShot(onfireenda);
                     onfireObject.gameObject.SetActiveRecursively(false);
@@ -304,7 +303,7 @@ public class animation3 : MonoBehaviour
 
         if (Input.GetButtonDown("middle"))
         {
-            if (ringdown == yes && middleistarget == yes)
+            if (ringdown && middleistarget)
             {
                 StartCoroutine(middle());
             }
@@ -315,7 +314,7 @@ public class animation3 : MonoBehaviour
                 streak = 0;
                 isstreaking = false;
                 streakText.text = string.Empty + streak;
-                if (isOnFire == yes)
+                if (isOnFire)
                 {
                     audio.PlayOneShot(onfireenda);
                     onfireObject.gameObject.SetActiveRecursively(false);
@@ -326,7 +325,7 @@ public class animation3 : MonoBehaviour
 
         if (Input.GetButtonDown("pointer"))
         {
-            if (middledown == yes && pointeristarget == yes)
+            if (middledown && pointeristarget)
             {
                 StartCoroutine(pointer());
             }
@@ -337,7 +336,7 @@ public class animation3 : MonoBehaviour
                 streak = 0;
                 isstreaking = false;
                 streakText.text = string.Empty + streak;
-                if (isOnFire == yes)
+                if (isOnFire)
                 {
                     audio.PlayOneShot(onfireenda);
                     onfireObject.gameObject.SetActiveRecursively(false);
@@ -349,13 +348,12 @@ public class animation3 : MonoBehaviour
 
     public virtual IEnumerator pinky()
     {
-        var yes = true;
         animation.Play("pinky");
         yield return null;
         yield return null;
         // Both yields above delay the sound and the flag changes by two frames. A next-finger
         // press within those frames still sees the old flags and counts as a miss.
-        if (isOnFire == yes)
+        if (isOnFire)
         {
             audio.PlayOneShot(onfiretapa);
         }
@@ -372,11 +370,10 @@ public class animation3 : MonoBehaviour
 
     public virtual IEnumerator ring()
     {
-        var yes = true;
         animation.Play("ring");
         yield return null;
         yield return null;
-        if (isOnFire == yes)
+        if (isOnFire)
         {
             audio.PlayOneShot(onfiretapa);
         }
@@ -393,11 +390,10 @@ public class animation3 : MonoBehaviour
 
     public virtual IEnumerator middle()
     {
-        var yes = true;
         animation.Play("middle");
         yield return null;
         yield return null;
-        if (isOnFire == yes)
+        if (isOnFire)
         {
             audio.PlayOneShot(onfiretapa);
         }
@@ -414,11 +410,10 @@ public class animation3 : MonoBehaviour
 
     public virtual IEnumerator pointer()
     {
-        var yes = true;
         animation.Play("pointer");
         yield return null;
         yield return null;
-        if (isOnFire == yes)
+        if (isOnFire)
         {
             audio.PlayOneShot(onfiretapa);
         }
@@ -437,7 +432,6 @@ public class animation3 : MonoBehaviour
 
     public virtual IEnumerator reset()
     {
-        var yes = true;
         animation.Play("resetfromdown");
         // The finger flags are cleared before the first yield, so the next pinky press is accepted
         // at once while milestone messages from this round are still waiting.
@@ -468,7 +462,7 @@ public class animation3 : MonoBehaviour
         powerBar.guiTexture.pixelInset = new Rect(-63.5f, 10.6f, 35.1f, powerHeight);
         timeAtLastPoint = (int)(Time.time * 1000);
         scoreText.text = string.Empty + score;
-        if (isstreaking == yes)
+        if (isstreaking)
         {
             streakText.text = string.Empty + streak;
         }
@@ -967,64 +961,63 @@ public class animation3 : MonoBehaviour
 
     public virtual void tweet()
     {
-        var yes = true;
         realTime = (int)Time.time;
         // Whole seconds since the game started, not since the current score began.
         int t = realTime;
         // Each flag that is set overwrites m, so the last set flag in this order picks the
         // message. If none is set, m stays null and adds nothing to the string.
         object m = null;
-        if (hasWoodDesk == yes)
+        if (hasWoodDesk)
         {
             m = "and%20earned%20a%20desk%20that%20isnt%20all%20scratched%20up%20";
         }
 
-        if (hasNiceWoodDesk == yes)
+        if (hasNiceWoodDesk)
         {
             m = "and%20earned%20myself%20a%20slightly%20nicer%20desk%20";
         }
 
-        if (hasNicestWoodDesk == yes)
+        if (hasNicestWoodDesk)
         {
             m = "and%20earned%20the%20president%20desk%20";
         }
 
-        if (hasAward == yes)
+        if (hasAward)
         {
             m = "and%20got%20a%20special%20award%20of%20excellence%20";
         }
 
-        if (hasMarbleDesk == yes)
+        if (hasMarbleDesk)
         {
             m = "and%20a%20classy%20marble%20desk%20";
         }
 
-        if (hasNewton == yes)
+        if (hasNewton)
         {
             m = "and%20got%20a%20%22Newton%27s%20Cradle%22%20%28look%20it%20up%29%20";
         }
 
-        if (hasWatch == yes)
+        if (hasWatch)
         {
             m = "and%20got%20awarded%20a%20rolex%20for%20all%20my%20hard%20work%20";
         }
 
-        if (hasDiamondDesk == yes)
+        if (hasDiamondDesk)
         {
             m = "and%20earned%20the%20very%20expensive%20diamond%20desk%20";
         }
 
-        if (hasRoses == yes)
+        if (hasRoses)
         {
             m = "and%20got%20a%20rose%20from%20my%20true%20love%20";
         }
 
-        if (hasTunnel == yes)
+        if (hasTunnel)
         {
             m = "and%20discovered%20the%20secrets%20to%20the%20universe%20";
         }
 
-        if (hasTrans == yes)
+        if (hasTrans)
         {
             m = "and%20finally%20reached%20%23transcendence%20";
         }
