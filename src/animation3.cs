@@ -961,70 +961,69 @@ public class animation3 : MonoBehaviour
 
     public virtual void tweet()
     {
-        realTime = (int)Time.time;
         // Whole seconds since the game started, not since the current score began.
-        int t = realTime;
-        // Each flag that is set overwrites m, so the last set flag in this order picks the
-        // message. If none is set, m stays null and adds nothing to the string.
-        object m = null;
+        realTime = (int)Time.time;
+        // Each flag that is set overwrites message, so the last set flag in this order picks it.
+        // If none is set, message stays null and adds nothing to the string.
+        string message = null;
         if (hasWoodDesk)
         {
-            m = "and%20earned%20a%20desk%20that%20isnt%20all%20scratched%20up%20";
+            message = "and%20earned%20a%20desk%20that%20isnt%20all%20scratched%20up%20";
         }
 
         if (hasNiceWoodDesk)
         {
-            m = "and%20earned%20myself%20a%20slightly%20nicer%20desk%20";
+            message = "and%20earned%20myself%20a%20slightly%20nicer%20desk%20";
         }
 
         if (hasNicestWoodDesk)
         {
-            m = "and%20earned%20the%20president%20desk%20";
+            message = "and%20earned%20the%20president%20desk%20";
         }
 
         if (hasAward)
         {
-            m = "and%20got%20a%20special%20award%20of%20excellence%20";
+            message = "and%20got%20a%20special%20award%20of%20excellence%20";
         }
 
         if (hasMarbleDesk)
         {
-            m = "and%20a%20classy%20marble%20desk%20";
+            message = "and%20a%20classy%20marble%20desk%20";
         }
 
         if (hasNewton)
         {
-            m = "and%20got%20a%20%22Newton%27s%20Cradle%22%20%28look%20it%20up%29%20";
+            message = "and%20got%20a%20%22Newton%27s%20Cradle%22%20%28look%20it%20up%29%20";
         }
 
         if (hasWatch)
         {
-            m = "and%20got%20awarded%20a%20rolex%20for%20all%20my%20hard%20work%20";
+            message = "and%20got%20awarded%20a%20rolex%20for%20all%20my%20hard%20work%20";
         }
 
         if (hasDiamondDesk)
         {
-            m = "and%20earned%20the%20very%20expensive%20diamond%20desk%20";
+            message = "and%20earned%20the%20very%20expensive%20diamond%20desk%20";
         }
 
         if (hasRoses)
         {
-            m = "and%20got%20a%20rose%20from%20my%20true%20love%20";
+            message = "and%20got%20a%20rose%20from%20my%20true%20love%20";
         }
 
         if (hasTunnel)
         {
-            m = "and%20discovered%20the%20secrets%20to%20the%20universe%20";
+            message = "and%20discovered%20the%20secrets%20to%20the%20universe%20";
         }
 
         if (hasTrans)
         {
-            m = "and%20finally%20reached%20%23transcendence%20";
+            message = "and%20finally%20reached%20%23transcendence%20";
         }
 
-        // score and t are plain integers and the fixed parts are already percent-encoded, so the
-        // text needs no further escaping.
-        Application.OpenURL("https://twitter.com/intent/tweet?&text=I%20just%20got%20" + score + "%20pts%20in%20" + t + "%20seconds%20" + m + "on%20http%3A%2F%2Fgame.example%20%28%40examplegame%29");
+        // score and realTime are plain integers and the fixed parts are already percent-encoded, so
+        // the text needs no further escaping.
+        Application.OpenURL("https://twitter.com/intent/tweet?&text=I%20just%20got%20" + score + "%20pts%20in%20" + realTime + "%20seconds%20" + message + "on%20http%3A%2F%2Fgame.example%20%28%40examplegame%29");
     }
 
     public virtual void Main()
