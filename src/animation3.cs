@@ -447,7 +447,7 @@ public class animation3 : MonoBehaviour
         var roundScore = score;
         var roundStreak = streak;
         // Milliseconds since the previous completed round, or since Start for the first round.
-        // Only whole-second precision of Time.time is lost to the int cast, not milliseconds.
+        // The int casts drop only fractions of a millisecond.
         pointTime = (int)((Time.time * 1000) - timeAtLastPoint);
         pointTimeText.text = "last point: " + pointTime + "ms";
         // With maxPowerHeight at 500 this works out to 500 - pointTime / 2 in integer math. A 400
