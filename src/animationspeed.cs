@@ -6,8 +6,8 @@ public class animationspeed : MonoBehaviour {
 
 	void Update () {
 		// Reapplied every frame, so any speed set elsewhere on these states is overwritten.
-		foreach(AnimationState ap in animation){
-		ap.speed = animationSpeed;
+		foreach(AnimationState state in animation){
+		state.speed = animationSpeed;
 		}
 	}
 	
